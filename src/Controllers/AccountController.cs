@@ -51,8 +51,8 @@ namespace LetsTinker.Controllers
                 for (int i = 0; i < Request.Files.Count; i++)
                 {
                     var file = Request.Files[i];
-                    file.SaveAs(Server.MapPath("~\\Files\\" + file.FileName));
-                    newUser.ImgPath = Server.MapPath("~\\Files\\" + file.FileName);
+                    file.SaveAs(Server.MapPath("~/Files/" + file.FileName));
+                    newUser.ImgPath = Server.MapPath("~/Files/" + file.FileName);
                 }
                 newUser.Type = "User";
                 db.Users.Add(newUser);

@@ -8,6 +8,7 @@ namespace LetsTinker.Models
         public LetsTinkerEntities()
             : base("name=LetsTinkerEntities")
         {
+            Configuration.ProxyCreationEnabled = false;
         }
     
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
