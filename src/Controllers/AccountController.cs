@@ -51,8 +51,9 @@ namespace LetsTinker.Controllers
                 for (int i = 0; i < Request.Files.Count; i++)
                 {
                     var file = Request.Files[i];
-                    file.SaveAs(Server.MapPath("~/Files/" + file.FileName));
-                    newUser.ImgPath = Server.MapPath("~/Files/" + file.FileName);
+                    string name = Guid.NewGuid() + "_" + System.IO.Path.GetFileName(file.FileName);
+                    file.SaveAs(Server.MapPath("~/Files/" + name));
+                    newUser.ImgPath = Server.MapPath("~/Files/" + name);
                 }
                 newUser.Type = "User";
                 db.Users.Add(newUser);
@@ -85,7 +86,7 @@ namespace LetsTinker.Controllers
             {
                 return Json(false, JsonRequestBehavior.AllowGet);
             }
-            return Json(checkUser, JsonRequestBehavior.AllowGet);
+            return Json(new { checkUser.Quest, Pass = checkUser.Ans == Request["Ans"] ? checkUser.Pass : null }, JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult Logout()
@@ -95,5 +96,10 @@ namespace LetsTinker.Controllers
             return RedirectToAction("Index", "Home");
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

@@ -27,7 +27,7 @@ namespace LetsTinker.Controllers
         {
             string UserName = Request["UserName"];
             List<User> getuser = db.Users.Where(user => user.Type != "admin"&&user.UserName.Contains(UserName)).ToList();
-            if(getuser == null)
+            if(getuser == null || (string)Session["login"] != "admin")
             {
                 return Json(false, JsonRequestBehavior.AllowGet);
             }
@@ -39,12 +39,18 @@ namespace LetsTinker.Controllers
             String username = Request["UserName"];
             User checkuser = db.Users.Find(username);
 
-            if (checkuser != null)
+            if (checkuser != null && (string)Session["login"] == "admin")
             {
                 db.Users.Remove(checkuser);
                 db.SaveChanges();
             }
             return RedirectToAction("UserManagement");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

@@ -13,6 +13,10 @@ namespace LetsTinker.Controllers
         public ActionResult NewArticles(Article newArticle)
         {
 
+            if (Session["login"] == null)
+            {
+                return RedirectToAction("Index", "Home");
+            }
             if (ModelState.IsValid)
             {
                 newArticle.UserName = Session["login"].ToString();
@@ -22,6 +26,12 @@ namespace LetsTinker.Controllers
                 return RedirectToAction("Index", "Home");
             }
             return View(newArticle);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

@@ -42,5 +42,11 @@ namespace LetsTinker.Controllers.Home
             }
             return Json(getarticles, JsonRequestBehavior.AllowGet);
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }
