@@ -25,9 +25,13 @@ namespace LetsTinker.Controllers
 
         public JsonResult SearchUser()
         {
+            if ((string)Session["login"] != "admin")
+            {
+                return Json(false, JsonRequestBehavior.AllowGet);
+            }
             string UserName = Request["UserName"];
             List<User> getuser = db.Users.Where(user => user.Type != "admin"&&user.UserName.Contains(UserName)).ToList();
-            if(getuser == null || (string)Session["login"] != "admin")
+            if(getuser == null)
             {
                 return Json(false, JsonRequestBehavior.AllowGet);
             }
